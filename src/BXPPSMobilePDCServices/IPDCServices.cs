@@ -1,0 +1,9 @@
+namespace BXPPSMobilePDCServices
+{
+	/// <summary>
+	/// The services related to PDC.
+	/// </summary>
+	public interface IPDCServices
+	{
+	}
+}
