@@ -1,4 +1,5 @@
-// Starts the stand-in for the PDC web service: dotnet run --project stubs/PDCService -- [data file] [service root]
+// Stand-in for the PDC web service, which can't be had here: it answers each request from a JSON data file and keeps what it is sent; it computes nothing of the real service.
+// Starts it: dotnet run --project stubs/PDCService -- [data file] [service root]
 using System;
 using System.IO;
 using System.Threading;
